@@ -17,6 +17,7 @@ namespace SilverTorpedo
             this.UnhandledException += this.Application_UnhandledException;
 
             InitializeComponent();
+            this.ApplicationLifetimeObjects.Add(new WebContext());
         }
 
         private void Application_Startup(object sender, StartupEventArgs e)

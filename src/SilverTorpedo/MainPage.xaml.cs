@@ -104,5 +104,17 @@ namespace SilverTorpedo
                 Grid.SetColumn(tgombok[row, column], column);
             }
         }
+
+        private void Ujra_Click(object sender, RoutedEventArgs e)
+        {
+            sajat.Children.Clear();
+            Palya.Children.Clear();
+            Feltolt();
+        }
+
+        private void Exitb_Click(object sender, RoutedEventArgs e)
+        {
+            Application.Current.MainWindow.Close();
+        }
     }
 }
