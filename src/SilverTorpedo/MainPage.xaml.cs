@@ -17,6 +17,7 @@ namespace SilverTorpedo
 
         Random rand = new Random(DateTime.Now.Millisecond);
         int[,] Tenger = new int[hajodb, hajodb];
+        int[,] SajatTenger = new int[hajodb, hajodb];
         Button[,] tgombok = new Button[hajodb, hajodb];
         Button[,] sgombok = new Button[hajodb, hajodb];
         public MainPage()
@@ -31,6 +32,7 @@ namespace SilverTorpedo
                     tgombok[i, j] = new Button();
                     tgombok[i, j].Background = new SolidColorBrush(Colors.Cyan);
                     Tenger[i, j] = 0;
+                    SajatTenger[i, j] = 0;
 
                     sgombok[i, j] = new Button();
                     sgombok[i, j].Tag = (hajodb * i + j).ToString();
@@ -65,7 +67,7 @@ namespace SilverTorpedo
             Button b = (Button)sender;
             int row = int.Parse(b.Tag.ToString()) / hajodb;
             int column = int.Parse(b.Tag.ToString()) % hajodb;
-            Tenger[row, column] = 1;
+            SajatTenger[row, column] = 1;
             b.Clip = new EllipseGeometry
             {
                 Center = new Point(12, 12),
@@ -82,6 +84,7 @@ namespace SilverTorpedo
             if (Tenger[row, column] == 1)
             {
                 ht--;
+                Tenger[row, column] = 2;
                 tgombok[row, column].Clip = new EllipseGeometry
                 {
                     Center = new Point(12, 12),
@@ -90,7 +93,7 @@ namespace SilverTorpedo
                 };
                 HDB.Text = ht.ToString();
             }
-            else
+            else if (Tenger[row, column] == 0)
             {
                 tgombok[row, column].Clip = new RectangleGeometry
                 {

@@ -45,21 +45,20 @@ namespace SilverTorpedo.Tests
         }
 
         [Fact]
-        public void PlacedShipIsHitWhereTheSlidersPoint()
+        public void PlacedShipIsMarkedOnOwnGrid()
         {
             Cell("sajat", 3, 4).PerformClick();
             Assert.IsType<EllipseGeometry>(Cell("sajat", 3, 4).Clip);
-            Fire(3, 4);
-            Assert.IsType<EllipseGeometry>(Cell("Palya", 3, 4).Clip);
-            Assert.Equal("9", Find<TextBlock>("HDB").Text);
         }
 
         [Fact]
         public void FiringAtEveryCellFindsTenShipsAndNinetyMisses()
         {
-            for (int i = 0; i < 100; i++)
-                Fire(i / 10, i % 10);
-            Fire(0, 0);
+            foreach (Button own in Buttons("sajat"))
+                own.PerformClick();
+            for (int i = 0; i < 200; i++)
+                Fire(i / 10 % 10, i % 10);
+            Assert.Equal("0", Find<TextBlock>("HDB").Text);
             Button[] shots = Buttons("Palya");
             Assert.Equal(100, shots.Length);
             Assert.Equal(10, shots.Count(b => b.Clip is EllipseGeometry && ((SolidColorBrush)b.Background).Color == Colors.Brown));
