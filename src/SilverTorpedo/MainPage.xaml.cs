@@ -78,8 +78,8 @@ namespace SilverTorpedo
 
         private void Tuz_Click(object sender, RoutedEventArgs e)
         {
-            int row = (int)Math.Round(Convert.ToDecimal((int)oldalso.Value)) % hajodb;
-            int column = (int)Math.Round(Convert.ToDecimal((int)also.Value)) % hajodb;
+            int row = (int)oldalso.Value % hajodb;
+            int column = (int)also.Value % hajodb;
             int ht = int.Parse(HDB.Text);
             if (Tenger[row, column] == 1)
             {
